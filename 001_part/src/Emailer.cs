@@ -1,0 +1,7 @@
+namespace ClassLibrary1
+{
+    public interface IEmailer
+    {
+        void EmailBusinessPeople(bool amIRich);
+    }
+}

@@ -1,0 +1,8 @@
+namespace ClassLibrary1
+{
+    public interface IPersistantStorage
+    {
+        void PersistANumber(decimal moneyAmount);
+        decimal RetrieveANumber();
+    }
+}

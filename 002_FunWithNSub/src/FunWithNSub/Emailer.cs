@@ -1,0 +1,6 @@
+namespace FunWithNSub
+{
+    public partial class Emailer : IEmailer
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FunWithNSub
+{
+    public interface IEmailer
+    {
+		void EmailerBusinessPeople(bool amIRich);   
+    }
+}

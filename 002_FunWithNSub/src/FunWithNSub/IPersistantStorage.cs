@@ -1,0 +1,9 @@
+namespace FunWithNSub
+{
+    public interface IPersistantStorage
+    {
+        void PersistANumber(decimal moneyAmount);
+
+        decimal RetrieveANumber();
+    }
+}

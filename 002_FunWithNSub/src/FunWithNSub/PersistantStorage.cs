@@ -1,0 +1,6 @@
+namespace FunWithNSub
+{
+    public partial class PersistantStorage : IPersistantStorage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FunWithNSub
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+        }
+    }
+}
