@@ -20,8 +20,8 @@ namespace FunWithNSub
         {
             var randomNumber = random.Next(100000);
             persistantStorage.PersistANumber(Convert.ToDecimal(randomNumber));
-            var ami = AmIRichYet(5000);
-            emailer.EmailerBusinessPeople(ami);
+            var amIRich = AmIRichYet(5000);
+            emailer.EmailerBusinessPeople(amIRich);
         }
 
         public bool AmIRichYet(decimal criteriaAmount)
