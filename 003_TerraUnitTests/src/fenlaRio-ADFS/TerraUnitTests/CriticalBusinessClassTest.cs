@@ -7,7 +7,7 @@ using FluentAssertions;
 namespace UnitTestProject
 {
     [TestClass]
-    public class UnitTest1
+    public class CriticalBusinessClassTest
     {
         [TestMethod]
         public void MakeMoney_ShouldPersistAmount()
