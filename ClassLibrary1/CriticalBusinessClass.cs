@@ -17,7 +17,7 @@ namespace ClassLibrary1
         public void MakeMoney()
         {
             int generatedNumber = random.Next(100000);
-            persistantStorage.PersistANumber(Convert.ToDecimal(generatedNumber));
+            persistantStorage.PersistANumber(generatedNumber);
             bool amIRich = AmIRichYet(5000);
             emailer.EmailBusinessPeople(amIRich);
         }

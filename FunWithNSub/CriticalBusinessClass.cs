@@ -19,7 +19,7 @@ namespace FunWithNSub
         public void MakeMoney()
         {
             var randomNumber = random.Next(100000);
-            persistantStorage.PersistANumber(Convert.ToDecimal(randomNumber));
+            persistantStorage.PersistANumber(randomNumber);
             var amIRich = AmIRichYet(5000);
             emailer.EmailerBusinessPeople(amIRich);
         }
